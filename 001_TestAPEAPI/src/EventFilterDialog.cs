@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -898,12 +899,12 @@ namespace Test_APE_API
             txt_Company.Text = string.Empty;
 
 
-            foreach (ListViewItem item in lst_SelectedEnt.Items)
+            foreach (ListViewItem item in new ArrayList(lst_SelectedEnt.Items))
             {
                 lst_SelectedEnt.Items.Remove(item);
                 lst_AvailableEnt.Items.Add(item);
             }
-            foreach (ListViewItem item in lst_SelectedMessages.Items)
+            foreach (ListViewItem item in new ArrayList(lst_SelectedMessages.Items))
             {
                 lst_SelectedMessages.Items.Remove(item);
                 lst_AvailableMessages.Items.Add(item);
@@ -924,7 +925,7 @@ namespace Test_APE_API
               APE_Entrance entrance;
 
               ListViewItem temp;
-              foreach (ListViewItem item in lst_AvailableEnt.SelectedItems)
+              foreach (ListViewItem item in new ArrayList(lst_AvailableEnt.SelectedItems))
               {
                   entrance = item.Tag as APE_Entrance;
                   temp = new ListViewItem(entrance.Name);
@@ -952,7 +953,7 @@ namespace Test_APE_API
             APE_Entrance entrance;
 
             ListViewItem temp;
-            foreach (ListViewItem item in lst_AvailableEnt.Items)
+            foreach (ListViewItem item in new ArrayList(lst_AvailableEnt.Items))
             {
                 entrance = item.Tag as APE_Entrance;
                 temp = new ListViewItem(entrance.Name);
@@ -976,7 +977,7 @@ namespace Test_APE_API
               APE_Entrance entrance;
 
               ListViewItem temp;
-              foreach (ListViewItem item in lst_SelectedEnt.SelectedItems)
+              foreach (ListViewItem item in new ArrayList(lst_SelectedEnt.SelectedItems))
               {
                   entrance = item.Tag as APE_Entrance;
                   temp = new ListViewItem(entrance.Name);
@@ -987,7 +988,7 @@ namespace Test_APE_API
           }
           else
           {
-              MessageBox.Show(this, "Please select at least one assigned authorization.", "Demo Application", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+              MessageBox.Show(this, "Please select at least one assigned entrance.", "Demo Application", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
         }
 
@@ -1002,7 +1003,7 @@ namespace Test_APE_API
             APE_Entrance entrance;
 
             ListViewItem temp;
-            foreach (ListViewItem item in lst_SelectedEnt.Items)
+            foreach (ListViewItem item in new ArrayList(lst_SelectedEnt.Items))
             {
                 entrance = item.Tag as APE_Entrance;
                 temp = new ListViewItem(entrance.Name);
@@ -1025,7 +1026,7 @@ namespace Test_APE_API
                 APE_Message message;
 
                 ListViewItem temp;
-                foreach (ListViewItem item in lst_AvailableMessages.SelectedItems)
+                foreach (ListViewItem item in new ArrayList(lst_AvailableMessages.SelectedItems))
                 {
                     message = item.Tag as APE_Message;
                     temp = new ListViewItem(message.Name);
@@ -1053,7 +1054,7 @@ namespace Test_APE_API
             APE_Message message;
 
             ListViewItem temp;
-            foreach (ListViewItem item in lst_AvailableMessages.Items)
+            foreach (ListViewItem item in new ArrayList(lst_AvailableMessages.Items))
             {
                 message = item.Tag as APE_Message;
                 temp = new ListViewItem(message.Name);
@@ -1077,7 +1078,7 @@ namespace Test_APE_API
                 APE_Message message;
 
                 ListViewItem temp;
-                foreach (ListViewItem item in lst_SelectedMessages.SelectedItems)
+                foreach (ListViewItem item in new ArrayList(lst_SelectedMessages.SelectedItems))
                 {
                     message = item.Tag as APE_Message;
                     temp = new ListViewItem(message.Name);
@@ -1103,7 +1104,7 @@ namespace Test_APE_API
             APE_Message message;
 
             ListViewItem temp;
-            foreach (ListViewItem item in lst_SelectedMessages.Items)
+            foreach (ListViewItem item in new ArrayList(lst_SelectedMessages.Items))
             {
                 message = item.Tag as APE_Message;
                 temp = new ListViewItem(message.Name);
