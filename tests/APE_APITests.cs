@@ -79,7 +79,7 @@ public class APE_APITests
 
         Assert.Equal((int)APE_API_CS_ReturnValue.FAIL, api.DeletePerson(9999));
 
-        string entry = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(log, "SollaRio"))));
+        string entry = File.ReadAllText(Assert.Single(Directory.GetFiles(Assert.Single(Directory.GetDirectories(log)))));
         Assert.Contains("InstanceID: 100", entry);
         Assert.Contains("EntryType: 2", entry);
         Assert.Contains("Source: DeletePerson", entry);
