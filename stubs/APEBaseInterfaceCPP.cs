@@ -115,7 +115,10 @@ public unsafe struct APEBaseInterfaceCPP
         fixed (APEBaseInterfaceCPP* pInterface = &this)
         {
             Copy(pInterface->ServerVersion, Version, TextSize);
-            s_Connected.Add((IntPtr)pInterface);
+            if (!s_Connected.Contains((IntPtr)pInterface))
+            {
+                s_Connected.Add((IntPtr)pInterface);
+            }
         }
         return (int)APE_API_CS_ReturnValue.SUCCESS;
     }

@@ -21,6 +21,7 @@ public class APE_APITests
     public void LoginReadsBothVersions()
     {
         APEBaseInterfaceCPP.Version = "2.1";
+        Assert.Null(new APE_API().GetServerVersion());
         APE_API api = LoggedIn();
 
         Assert.Equal("2.0", api.GetExpectedVersion());
@@ -34,6 +35,8 @@ public class APE_APITests
         APE_API api = LoggedIn();
         List<APE_Event> events = new List<APE_Event>();
         api.RecieveEvent += delegate(object sender, APEEventArgs e) { events.Add(e.evt); };
+        // A second login keeps the one connection: each card read still gives one event.
+        Assert.Equal((int)APE_API_CS_ReturnValue.SUCCESS, api.Login());
 
         APEBaseInterfaceCPP.CardRead(4711, 3);
         APEBaseInterfaceCPP.CardRead(4712, 4);

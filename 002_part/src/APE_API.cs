@@ -31,7 +31,8 @@ public partial class APE_API
     public unsafe String GetServerVersion()
     {
         // The server version is read as an ANSI string that starts 200 bytes into the same native
-        // object.
+        // object. Before Login there is no such object, and this returns null.
+        if (m_pAPEBaseInterface == null) return null;
         return Marshal.PtrToStringAnsi((IntPtr)((void*)((IntPtr)(void*)m_pAPEBaseInterface + 200)));
     }
 

@@ -5,9 +5,13 @@ public partial class APE_API
 {
     public unsafe int Login()
     {
-        // m_Event keeps the delegate alive while the native interface holds its pointer.
-        m_Event = new EventHandler(OnEvent);
-        m_pAPEBaseInterface = APEBaseInterfaceCPP.Create(Marshal.GetFunctionPointerForDelegate(m_Event));
+        // m_Event keeps the delegate alive while the native interface holds its pointer; a second
+        // Login logs the same interface in again.
+        if (m_pAPEBaseInterface == null)
+        {
+            m_Event = new EventHandler(OnEvent);
+            m_pAPEBaseInterface = APEBaseInterfaceCPP.Create(Marshal.GetFunctionPointerForDelegate(m_Event));
+        }
         return m_pAPEBaseInterface->Login();
     }
 
