@@ -25,7 +25,7 @@ public partial class APE_API
         // The expected version is read as an ANSI string from the start of the native interface
         // object. If m_pAPEBaseInterface is still null, as set in the constructor, this returns
         // null.
-        return Marshal.PtrToStringAnsi(((IntPtr)(void*)m_pAPEBaseInterface));
+        return Marshal.PtrToStringAnsi((IntPtr)m_pAPEBaseInterface);
     }
 
     public unsafe String GetServerVersion()
@@ -33,7 +33,7 @@ public partial class APE_API
         // The server version is read as an ANSI string that starts 200 bytes into the same native
         // object. Before Login there is no such object, and this returns null.
         if (m_pAPEBaseInterface == null) return null;
-        return Marshal.PtrToStringAnsi((IntPtr)((void*)((IntPtr)(void*)m_pAPEBaseInterface + 200)));
+        return Marshal.PtrToStringAnsi((IntPtr)m_pAPEBaseInterface + 200);
     }
 
     private unsafe void RegisterEvent(sbyte* pMethod, sbyte* pMessage)
@@ -41,13 +41,13 @@ public partial class APE_API
         String message = Marshal.PtrToStringAnsi((IntPtr)pMessage);
         String method = Marshal.PtrToStringAnsi((IntPtr)pMethod);
 
-        String source = "SollaRio";
+        String logName = "SollaRio";
 
         // Creating an event source needs administrator rights, and a newly created source may not
         // be usable at once by the same process.
         if (!EventLog.SourceExists(method))
         {
-            EventLog.CreateEventSource(method, source);
+            EventLog.CreateEventSource(method, logName);
         }
         // The method name is used as the event source, so each distinct method gets its own source
         // under the "SollaRio" log. Every entry is written as a Warning with event ID 100.
