@@ -801,13 +801,11 @@ namespace Test_APE_API
             lst_SelectedEnt.Items.Clear();
 
             bool exist;
-            APE_Entrance entrance;
             ListViewItem item;
             if (m_AvailableEntrancelist.Count > 0)
             {
-                foreach (APE_Entrance ae in m_AvailableEntrancelist)
+                foreach (APE_Entrance entrance in m_AvailableEntrancelist)
                 {
-                    entrance = ae;
                     exist = false;
                     // Entries already in the selected list are matched by No, not by reference,
                     // and are left out of the available view. This keeps an entry from appearing
@@ -831,9 +829,8 @@ namespace Test_APE_API
             // Selected entries are shown even when they are absent from the available list.
             if (m_SelectedEntrancelist.Count > 0)
             {
-                foreach (APE_Entrance se in m_SelectedEntrancelist)
+                foreach (APE_Entrance entrance in m_SelectedEntrancelist)
                 {
-                    entrance = se;
                     item = new ListViewItem(entrance.Name);
                     item.Tag = entrance;
                     lst_SelectedEnt.Items.Add(item);
@@ -844,13 +841,10 @@ namespace Test_APE_API
             lst_AvailableMessages.Items.Clear();
             lst_SelectedMessages.Items.Clear();
 
-            APE_Message message;
-
             if (m_Messagelist.Count > 0)
             {
-                foreach (APE_Message ae in m_Messagelist)
+                foreach (APE_Message message in m_Messagelist)
                 {
-                    message = ae;
                     exist = false;
                     foreach (APE_Message se in m_SelectedMessagelist)
                     {
@@ -870,9 +864,8 @@ namespace Test_APE_API
             }
             if (m_SelectedMessagelist.Count > 0)
             {
-                foreach (APE_Message se in m_SelectedMessagelist)
+                foreach (APE_Message message in m_SelectedMessagelist)
                 {
-                    message = se;
                     item = new ListViewItem(message.Name);
                     item.Tag = message;
                     lst_SelectedMessages.Items.Add(item);
